@@ -1,5 +1,4 @@
 #:project ../src/Game.csproj
-// The host's part of the scene: builds and wires the objects, sends Start, presses the buttons.
 using UnityEngine;
 
 var car = new GameObject();
@@ -9,14 +8,13 @@ var more = new GameObject().AddComponent<VehicleControl>();
 var ui = new GameObject();
 var controller = ui.AddComponent<CarController>();
 controller.Vehicle = car;
-controller.More_Vehicle = new[] { more };
+controller.More_Vehicle = [more];
 ui.SendMessage("Start");
 controller.RacePointerDown(1);
 controller.LeftSteerPointerDown(-1);
 controller.HandBrackPointerDown(true);
-foreach (var v in new[] { player, more })
-	Console.WriteLine($"car: accelration {v.Vaccelration}, steering {v.Vsteering}, handbrake {v.Vhandbrake}");
 controller.Refresh_Vehicle();
-Console.WriteLine($"refreshed to {car.transform.localPosition}");
+foreach (var v in new[] { player, more })
+	Console.WriteLine($"inputs: {v.Vaccelration}, {v.Vsteering}, {v.Vhandbrake}");
 for (int step = 0; step < 3; step++, MonoBehaviour.Tick(0.1f))
-	Console.WriteLine($"{step / 10f} s: control {player.enabled}, kinematic {body.isKinematic}");
+	Console.WriteLine($"{step / 10f} s: at {car.transform.localPosition}, control {player.enabled}, kinematic {body.isKinematic}");

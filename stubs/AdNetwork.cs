@@ -1,12 +1,10 @@
-// Stand-in for the ad service: hideAdmob() hides the AdMob banner and logs it.
-using UnityEngine;
-
+// Stand-in: the ad service.
 public class AdNetwork
 {
 	public static bool admobHidden;
 	public static void hideAdmob()
 	{
 		admobHidden = true;
-		Debug.Log("AdMob banner hidden");
+		UnityEngine.Debug.Log("AdMob hidden");
 	}
 }

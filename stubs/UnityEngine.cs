@@ -1,8 +1,5 @@
-// Stand-in for the Unity engine and Unity IAP: what src/ calls and the host's part. No store runs.
-using System;
+// Stand-in: the Unity engine and Unity IAP; no store runs.
 using System.Collections;
-using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine.UI { }
@@ -26,12 +23,10 @@ namespace UnityEngine
 		List<Component> components = new();
 		public T AddComponent<T>() where T : Component, new()
 		{
-			var component = new T { gameObject = this };
-			components.Add(component);
-			return component;
+			components.Add(new T { gameObject = this });
+			return (T)components[^1];
 		}
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
-		// Calls the method, private too, on each component, as Unity calls Start and Update.
 		public void SendMessage(string methodName)
 		{
 			foreach (var component in components)
@@ -39,38 +34,30 @@ namespace UnityEngine
 		}
 	}
 	public class Component { public GameObject gameObject; }
-	public class Behaviour : Component { public bool enabled = true; }
 	public class Rigidbody : Component { public bool isKinematic; }
-	public class WaitForSeconds(float seconds) { public float seconds = seconds; }
-	public class MonoBehaviour : Behaviour
+	public record WaitForSeconds(float seconds);
+	public class MonoBehaviour : Component
 	{
+		public bool enabled = true;
 		static float time;
-		static List<(float due, IEnumerator routine)> waiting = new();
-		public void StartCoroutine(IEnumerator routine) => Resume(routine);
-		static void Resume(IEnumerator routine)
+		static PriorityQueue<IEnumerator, float> waiting = new();
+		public static void StartCoroutine(IEnumerator routine)
 		{
 			if (routine.MoveNext())
-				waiting.Add((time + ((WaitForSeconds)routine.Current).seconds, routine));
+				waiting.Enqueue(routine, time + ((WaitForSeconds)routine.Current).seconds);
 		}
-		// Resumes in time order each coroutine whose wait ends within the seconds.
 		public static void Tick(float seconds)
 		{
 			float end = time + seconds;
-			while (waiting.Any(w => w.due <= end))
+			while (waiting.TryPeek(out var routine, out time) && time <= end)
 			{
-				var next = waiting.MinBy(w => w.due);
-				waiting.Remove(next);
-				time = next.due;
-				Resume(next.routine);
+				waiting.Dequeue();
+				StartCoroutine(routine);
 			}
 			time = end;
 		}
 	}
-	public static class Debug
-	{
-		public static void Log(object message) => Console.WriteLine(message);
-	}
-	// Keeps ints in memory.
+	public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, int> ints = new();

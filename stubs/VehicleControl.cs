@@ -1,9 +1,8 @@
-// Stand-in for the car's physics script, not rebuilt: it holds the inputs the buttons set.
+// Stand-in: the car's physics script.
 using UnityEngine;
 
 public class VehicleControl : MonoBehaviour
 {
-	public float Vaccelration;
-	public float Vsteering;
+	public float Vaccelration, Vsteering;
 	public bool Vhandbrake;
 }
