@@ -9,12 +9,16 @@ var ui = new GameObject();
 var controller = ui.AddComponent<CarController>();
 controller.Vehicle = car;
 controller.More_Vehicle = [more];
+var cameras = ui.AddComponent<CameraSwitch>().Cameras = [new GameObject(), new GameObject()];
+cameras[1].SetActive(false);
 ui.SendMessage("Start");
 controller.RacePointerDown(1);
 controller.LeftSteerPointerDown(-1);
 controller.HandBrackPointerDown(true);
+controller.PointerDownCamra();
+ui.SendMessage("Update");
 controller.Refresh_Vehicle();
 foreach (var v in new[] { player, more })
 	Console.WriteLine($"inputs: {v.Vaccelration}, {v.Vsteering}, {v.Vhandbrake}");
 for (int step = 0; step < 3; step++, MonoBehaviour.Tick(0.1f))
-	Console.WriteLine($"{step / 10f} s: at {car.transform.localPosition}, control {player.enabled}, kinematic {body.isKinematic}");
+	Console.WriteLine($"{step / 10f} s: at {car.transform.localPosition}, control {player.enabled}, kinematic {body.isKinematic}, camera 2 {cameras[1].activeSelf}");

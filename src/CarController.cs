@@ -25,7 +25,7 @@ public class CarController : MonoBehaviour
     public void PointerDownCamra()
     {
         Debug.Log("camrabtnclick");
-        // Static, so shared by every CarController; nothing here clears it.
+        // Static, so shared by every CarController; CameraSwitch.Update clears it.
         SwitchCamBool = true;
     }
     public void RacePointerDown(float value)

@@ -20,6 +20,8 @@ namespace UnityEngine
 	public class GameObject
 	{
 		public Transform transform = new();
+		public bool activeSelf = true;
+		public void SetActive(bool value) => activeSelf = value;
 		List<Component> components = new();
 		public T AddComponent<T>() where T : Component, new()
 		{

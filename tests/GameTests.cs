@@ -52,4 +52,14 @@ public class GameTests
 		Assert.Equal("You Got Money1!\nNo ads!!!!\nAdMob hidden\nUnrecognized productId \"x\"\n", log.ToString());
 		Assert.Equal(1, PlayerPrefs.GetInt("removeAds"));
 	}
+	[Fact]
+	public void CameraButtonSwitchesOnce()
+	{
+		var cameras = ui.AddComponent<CameraSwitch>().Cameras = [new GameObject(), new GameObject()];
+		cameras[0].SetActive(false);
+		controller.PointerDownCamra();
+		ui.SendMessage("Update");
+		ui.SendMessage("Update");
+		Assert.True(cameras[0].activeSelf && !cameras[1].activeSelf && !CarController.SwitchCamBool);
+	}
 }
