@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SocialPlatforms;
@@ -63,6 +64,16 @@ public class PurchaseResults : MonoBehaviour
 
 	public void Play_Purchase_Dialogue_Anim()
 	{
+		Purhase_Dialogue.SetActive(true);
+		StartCoroutine(Purchase_Dialogue_CoRoutine());
+	}
+	IEnumerator Purchase_Dialogue_CoRoutine()
+	{
+		for (int i = 1; i <= 5; i++)
+		{
+			Purchase_Dialogue_Anim.localScale = new Vector3(i / 5f, i / 5f, i / 5f);
+			yield return new WaitForSeconds(0.04f);
+		}
 	}
 
 }

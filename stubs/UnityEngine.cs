@@ -15,7 +15,7 @@ namespace UnityEngine
 	{
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
 	}
-	public class Transform { public Vector3 localPosition; }
+	public class Transform { public Vector3 localPosition, localScale; }
 	public class RectTransform : Transform { }
 	public class GameObject
 	{

@@ -62,4 +62,15 @@ public class GameTests
 		ui.SendMessage("Update");
 		Assert.True(cameras[0].activeSelf && !cameras[1].activeSelf && !CarController.SwitchCamBool);
 	}
+	[Fact]
+	public void PurchaseDialogueGrows()
+	{
+		var dialogue = results.Purhase_Dialogue = new GameObject();
+		dialogue.SetActive(false);
+		var anim = results.Purchase_Dialogue_Anim = new RectTransform();
+		results.Play_Purchase_Dialogue_Anim();
+		Assert.True(dialogue.activeSelf && anim.localScale.x < 1);
+		MonoBehaviour.Tick(1);
+		Assert.Equal(new Vector3(1, 1, 1), anim.localScale);
+	}
 }
